@@ -7,7 +7,7 @@ namespace CrazyMinnow.SALSA
         /// <summary>
         /// Static, so every instance of this component shares one reference.
         /// </summary>
-        public static RandomEyes3DGizmo instance;
+        public static RandomEyes2DGizmo instance;
 
         public RandomEyes2DGizmo() { }
     }

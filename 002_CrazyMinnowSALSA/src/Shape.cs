@@ -1,0 +1,7 @@
+namespace CrazyMinnow.SALSA
+{
+    [System.Serializable]
+    public class Shape
+    {
+    }
+}

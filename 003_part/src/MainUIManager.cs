@@ -1,0 +1,7 @@
+public class MainUIManager
+{
+    public enum UIState
+    {
+        Cover,
+    }
+}

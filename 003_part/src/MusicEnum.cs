@@ -1,0 +1,8 @@
+/// <summary>
+/// Length means no track.
+/// </summary>
+public enum MusicEnum
+{
+    Menu,
+    Length,
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+using XQPlugins;
+using Xunit;
+
+public class BootTests
+{
+    [Fact]
+    public void FirstGameBootsInChineseThenSplashElseMainScene()
+    {
+        PlayerPrefs.DeleteAll();
+        GameSave.instance.firstGame = true;
+        Localization.language = null;
+        GameConfig.nLanguage = Language.English;
+        XQPluginsConfig.nLanguage = XQPluginsConfig.ConfigLanguage.EN;
+
+        Play.Scene("GameInitScene", 84);
+        Assert.Equal("GameInitScene", Engine.scene);
+        Assert.Equal(Language.Chinese, GameConfig.nLanguage);
+        Assert.Equal("CN", Localization.language);
+        Assert.Equal(XQPluginsConfig.ConfigLanguage.CN, XQPluginsConfig.nLanguage);
+        Play.Frames(12);
+        Assert.Equal("SplashScene", Engine.scene);
+
+        GameSave.instance.firstGame = false;
+        Assert.Equal(new[] { "GameInitScene", "MainScene" }, Play.Scene("GameInitScene", 120));
+    }
+}
