@@ -1,5 +1,6 @@
 // Does the engine's part: loads the scene named by the first argument (GameInitScene by default)
-// and runs frames of 1/60 s, printing each scene it enters. It stops at a scene that has no entry
+// and runs frames of 1/60 s, printing each scene it enters. The user clicks the GUI button whose
+// label is the second argument, if any, in the first frame. It stops at a scene that has no entry
 // in the scene table, or after 1200 frames.
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -10,6 +11,7 @@ public static class Program
     {
         Scenes.Fill();
         SceneManager.LoadScene(args.Length > 0 ? args[0] : "GameInitScene");
+        Engine.click = args.Length > 1 ? args[1] : null;
         string scene = null;
         for (int frame = 0; frame < 1200; frame++)
         {

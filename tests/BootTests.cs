@@ -24,4 +24,19 @@ public class BootTests
         GameSave.instance.firstGame = false;
         Assert.Equal(new[] { "GameInitScene", "MainScene" }, Play.Scene("GameInitScene", 120));
     }
+
+    [Fact]
+    public void JapaneseClickedInTheFirstFrameSetsTheLanguageAndTheRunGoesOn()
+    {
+        Engine.click = "JAPANESE";
+        Play.Scene("GameInitScene", 1);
+        Assert.Equal(Language.Japanese, GameConfig.nLanguage);
+        Assert.Equal("JP", Localization.language);
+        Assert.Equal(XQPluginsConfig.ConfigLanguage.EN, XQPluginsConfig.nLanguage);
+        Assert.Null(GameObject.Find("LanguageSetting"));
+        Assert.True(LanguageSetting.instance);
+        Assert.NotNull(GameObject.Find("LanguageSetting"));
+
+        Assert.NotEmpty(Play.Frames(96));
+    }
 }
