@@ -157,7 +157,9 @@ public class GameSave
             return;
         }
         m_gameData.nLevelState[level] = LevelState.Pass;
+        m_gameData.nLevelStars[level] = star;
         PlayerPrefs.SetInt(GameDataKey.nOOKeyLevelState + levelString(level), (int)m_gameData.nLevelState[level]);
+        PlayerPrefs.SetInt(GameDataKey.nOOKeyLevelStars + levelString(level), (int)star);
 
         // The last level (11) has no next level to unlock.
         if ((level + 1) < 12)
