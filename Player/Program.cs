@@ -1,11 +1,13 @@
 // Does the engine's part: loads the scene named by the first argument (GameInitScene by default)
 // and runs frames of 1/60 s, printing each scene it enters. The user clicks the GUI button whose
 // label is the second argument, if any, in the first frame. After two seconds of splash, it prints
-// how the splash stands and clicks Enter. It stops at a scene that has no entry in the scene
-// table, or after 1200 frames.
+// how the splash stands and clicks Enter. After the vector cube's first frame, it prints the line
+// set up on the cube. It stops at a scene that has no entry in the scene table, or after 1200
+// frames.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using Vectrosity;
 
 public static class Program
 {
@@ -32,6 +34,11 @@ public static class Program
             if (scene == "SplashScene" && ++sceneFrames == 120)
             {
                 Splash();
+            }
+            if (scene == "VectorCubeDemo" && frame == 0)
+            {
+                var setup = VectorManager.setups.Last();
+                System.Console.WriteLine("Line on " + setup.obj.name + ": " + setup.line.name + ", " + setup.line.points.Count + " points, width " + setup.line.width + ", " + setup.visibility);
             }
         }
     }

@@ -12,6 +12,7 @@ public static class Scenes
         Engine.scenes["GameInitScene"] = () => new GameObject("GameInitScene").AddComponent<GameInitScene>();
         Engine.scenes["LoadingScene"] = () => new GameObject("LoadingScene").AddComponent<LoadingScene>();
         Engine.scenes["SplashScene"] = Splash;
+        Engine.scenes["VectorCubeDemo"] = () => new GameObject("VectorCube").AddComponent<VectorCubeDemo>().vectorCube = Resources.Load("VectorCube") as TextAsset;
     }
 
     private static void Splash()
