@@ -5,7 +5,7 @@ using Xunit;
 public class BootTests
 {
     [Fact]
-    public void FirstGameBootsInChineseThenSplashElseMainScene()
+    public void BootsInTheSavedLanguageElseChineseThenSplashElseMainScene()
     {
         PlayerPrefs.DeleteAll();
         GameSave.instance.firstGame = true;
@@ -23,6 +23,11 @@ public class BootTests
 
         GameSave.instance.firstGame = false;
         Assert.Equal(new[] { "GameInitScene", "MainScene" }, Play.Scene("GameInitScene", 120));
+
+        PlayerPrefs.SetString("Language", "KR");
+        Play.Scene("GameInitScene", 1);
+        PlayerPrefs.DeleteAll();
+        Assert.Equal(Language.Korean, GameConfig.nLanguage);
     }
 
     [Fact]

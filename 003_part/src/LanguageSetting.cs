@@ -35,7 +35,6 @@ public class LanguageSetting : MonoBehaviour
         delegateFun = fun;
         delegateObj = obj;
         string nKeyLanguage = PlayerPrefs.GetString("Language", "UnKnown");
-        nKeyLanguage = "UnKnown";
         Debug.LogError("language = " + nKeyLanguage);
         switch (nKeyLanguage)
         {

@@ -68,6 +68,7 @@ namespace UnityEngine
         public static int GetInt(string key, int defaultValue) => prefs.TryGetValue(key, out string value) ? int.Parse(value) : defaultValue;
         public static string GetString(string key, string defaultValue) => prefs.TryGetValue(key, out string value) ? value : defaultValue;
         public static void SetInt(string key, int value) => prefs[key] = value.ToString();
+        public static void SetString(string key, string value) => prefs[key] = value;
         public static void Save() => File.WriteAllLines(path, prefs.Select(pair => pair.Key + "=" + pair.Value));
         public static void DeleteAll() => prefs.Clear();
     }
