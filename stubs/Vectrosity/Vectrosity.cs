@@ -1,5 +1,5 @@
-// Stand-in for the vector line drawing package, which no registry serves: lines are read and set
-// up for real, but no renderer is rebuilt, so VectorManager only records each set-up.
+// Stand-in for the Vectrosity vector line package, which no registry serves: lines are read and
+// set up for real, but no renderer is rebuilt, so VectorManager only records each set-up.
 using System;
 using System.Buffers.Binary;
 using System.Collections.Generic;
