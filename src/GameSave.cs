@@ -80,9 +80,9 @@ public class GameSave
     /// </summary>
     private void loadGameData()
     {
-        m_gameData.nSound = (PlayerPrefs.GetInt(GameDataKey.nKeySound, 1) == 1 ? true : false);
+        m_gameData.nSound = PlayerPrefs.GetInt(GameDataKey.nKeySound, 1) == 1;
         m_gameData.nQuality = (Quality)PlayerPrefs.GetInt(GameDataKey.nKeyQuality, (int)Quality.High);
-        m_gameData.nFirstGame = (PlayerPrefs.GetInt(GameDataKey.nKeyFirst, 1) == 1 ? true : false);
+        m_gameData.nFirstGame = PlayerPrefs.GetInt(GameDataKey.nKeyFirst, 1) == 1;
 
         for (uint i = 0; i < 12; i++)
         {
@@ -135,9 +135,8 @@ public class GameSave
         set
         {
             m_gameData.nQuality = value;
-            // Only High is stored as 0. Every other value, NUM included, is stored as 1, so it
-            // reads back as Low.
-            PlayerPrefs.SetInt(GameDataKey.nKeyQuality, (int)m_gameData.nQuality == 0 ? 0 : 1);
+            // Every quality but High, NUM included, is stored as Low.
+            PlayerPrefs.SetInt(GameDataKey.nKeyQuality, m_gameData.nQuality == Quality.High ? (int)Quality.High : (int)Quality.Low);
             PlayerPrefs.Save();
         }
         get

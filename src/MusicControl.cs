@@ -11,7 +11,7 @@ public class MusicControl : MonoBehaviour
     public static MusicControl m_instance = null;
     private AudioSource _MusicSource;
     private AudioListener m_AudioListener;
-    private AudioClip[] _AudioClip = new AudioClip[1];
+    private AudioClip[] _AudioClip = new AudioClip[(int)MusicEnum.Length];
     private MusicEnum _AudioEnum = MusicEnum.Length;
     public static MusicControl instance
     {
@@ -44,8 +44,8 @@ public class MusicControl : MonoBehaviour
         }
         _MusicSource.playOnAwake = false;
         _MusicSource.loop = true;
-        // The clip array has one slot, so only enum value 0 has a clip.
-        _AudioClip[0] = getAudioClip("Audio/Music/Music");
+        // Only Menu has a clip.
+        _AudioClip[(int)MusicEnum.Menu] = getAudioClip("Audio/Music/Music");
 
     }
 
@@ -122,8 +122,7 @@ public class MusicControl : MonoBehaviour
     }
     AudioClip getAudioClip(string path)
     {
-        AudioClip clip = null;
-        clip = Resources.Load(path) as AudioClip;
+        AudioClip clip = Resources.Load(path) as AudioClip;
         if (clip == null)
         {
             Debug.LogError("！！！！！！！！！！！！！！音效位置：" + path + "错误");

@@ -55,8 +55,7 @@ public class SoundControl : MonoBehaviour
         }
         if (_AudioClips[(int)_audio] == null)
         {
-            AudioClip downloadAudio = null;
-            downloadAudio = getAudioClip("Audio/Sound/" + _audio.ToString());
+            AudioClip downloadAudio = getAudioClip("Audio/Sound/" + _audio.ToString());
             if (downloadAudio == null)
             {
                 Debug.Log("！！！！！！！！！！！！！！没有枚举" + _audio + "的音效");
@@ -69,8 +68,7 @@ public class SoundControl : MonoBehaviour
 
     AudioClip getAudioClip(string path)
     {
-        AudioClip clip = null;
-        clip = Resources.Load(path) as AudioClip;
+        AudioClip clip = Resources.Load(path) as AudioClip;
         if (clip == null)
         {
             Debug.LogError("！！！！！！！！！！！！！！音效位置：" + path + "错误");
