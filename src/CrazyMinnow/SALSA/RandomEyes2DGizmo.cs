@@ -8,7 +8,5 @@ namespace CrazyMinnow.SALSA
         /// Static, so every instance of this component shares one reference.
         /// </summary>
         public static RandomEyes2DGizmo instance;
-
-        public RandomEyes2DGizmo() { }
     }
 }
